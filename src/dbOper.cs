@@ -18,9 +18,9 @@ namespace BRIVATIX
         public ArrayList select(string sqlStr)
         {
             ArrayList rstList = new ArrayList();
-            SQLiteCommand cmd = conn.CreateCommand();
+            using SQLiteCommand cmd = conn.CreateCommand();
             cmd.CommandText = sqlStr;
-            SQLiteDataReader dataReader = cmd.ExecuteReader();
+            using SQLiteDataReader dataReader = cmd.ExecuteReader();
             // An empty result gives an empty list, never null.
             while (dataReader.Read())
             {
@@ -46,7 +46,7 @@ namespace BRIVATIX
 
         public void exec(string sqlStr)
         {
-            SQLiteCommand cmd = conn.CreateCommand();
+            using SQLiteCommand cmd = conn.CreateCommand();
             cmd.CommandText = sqlStr;
             cmd.ExecuteNonQuery();
         }

@@ -9,7 +9,8 @@ namespace BRIVATIX
         [Fact]
         public void ExecAndSelectGiveRowsInColumnOrder()
         {
-            dbOper db = new dbOper("Data Source=:memory:");
+            string dbPath = System.IO.Path.GetTempFileName();
+            dbOper db = new dbOper("Data Source=" + dbPath + ";Journal Mode=Wal");
             db.exec("create table item (id integer, name text)");
             db.exec("insert into item values (1, 'pen'), (2, null)");
             ArrayList rstList = db.select("select id, name from item order by id");
@@ -18,6 +19,7 @@ namespace BRIVATIX
             Assert.Equal(new object[] { 2L, null }, ((ArrayList)rstList[1]).ToArray());
             Assert.Empty(db.select("select * from item where id = 3"));
             db.close();
+            Assert.False(System.IO.File.Exists(dbPath + "-wal"));
         }
 
         [Fact]
